@@ -1,0 +1,10 @@
+using UnityEngine;
+
+namespace BRIDAVEX {
+/**
+ * Draws the marks that the tires leave on a ground material.
+ */
+public class TireMarksRenderer : MonoBehaviour {
+}
+
+}
