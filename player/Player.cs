@@ -91,14 +91,10 @@ public static class Player {
 		string[] words = line.Split (' ', StringSplitOptions.RemoveEmptyEntries);
 		string command = words.Length > 0 ? words [0] : "";
 		string argument = words.Length > 1 ? words [1] : "";
-		string[] names = argument.Split ('.');
-		Component script = Components.OfType<MonoBehaviour> ().FirstOrDefault (s => s.GetType ().Name == names [0]);
-		MethodInfo method = script != null && names.Length == 2 ? script.GetType ().GetMethod (names [1], Type.EmptyTypes) : null;
 		int frames = 1;
 		float seconds;
-		if (command == "click" && method != null) {
-			method.Invoke (script, null);
-			Frame ();
+		if (command == "click") {
+			Click (argument);
 		} else if (command == "key" && Enum.TryParse (argument, out KeyCode key) && Enum.IsDefined (key) && (words.Length < 3 || int.TryParse (words [2], out frames))) {
 			for (int i = 0; i < frames; i++) {
 				Input.held = key;
@@ -125,10 +121,21 @@ public static class Player {
 				else if (component is Rigidbody)
 					Console.WriteLine ("Velocity " + ((Rigidbody)component).velocity);
 			Console.WriteLine ("PlayerPrefs: " + string.Join (", ", PlayerPrefs.values.Select (p => p.Key + " " + p.Value)));
-		} else if (command == "click") {
-			Console.WriteLine ("No script method " + argument + " in this scene.");
 		} else {
 			Console.WriteLine ("Unknown command: " + line);
 		}
+	}
+
+	// Calls a public method of the scene's script of that class name, as a UI button does.
+	static void Click (string scriptMethod) {
+		string[] names = scriptMethod.Split ('.');
+		Component script = Components.OfType<MonoBehaviour> ().FirstOrDefault (s => s.GetType ().Name == names [0]);
+		MethodInfo method = script != null && names.Length == 2 ? script.GetType ().GetMethod (names [1], Type.EmptyTypes) : null;
+		if (method == null) {
+			Console.WriteLine ("No script method " + scriptMethod + " in this scene.");
+			return;
+		}
+		method.Invoke (script, null);
+		Frame ();
 	}
 }
