@@ -93,6 +93,7 @@ public static class Player {
 		string argument = words.Length > 1 ? words [1] : "";
 		int frames = 1;
 		float seconds;
+		GameObject truck = Find ("truck");
 		if (command == "click") {
 			Click (argument);
 		} else if (command == "key" && Enum.TryParse (argument, out KeyCode key) && Enum.IsDefined (key) && (words.Length < 3 || int.TryParse (words [2], out frames))) {
@@ -102,10 +103,10 @@ public static class Player {
 				Frame ();
 			}
 			Input.held = null;
-		} else if (command == "hit" && argument != "" && Find ("truck") != null) {
+		} else if (command == "hit" && argument != "" && truck != null) {
 			GameObject other = new GameObject (argument);
 			other.tag = argument;
-			SceneManager.Collide (Find ("truck"), other);
+			SceneManager.Collide (truck, other);
 			Frame ();
 		} else if (command == "wait" && float.TryParse (argument, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) {
 			for (int i = 0; i < Math.Round (seconds / SceneManager.frameTime); i++)
@@ -114,12 +115,12 @@ public static class Player {
 			Console.WriteLine ("Scene " + Application.loadedLevel + ", timeScale " + Time.timeScale + ", AudioListener.pause " + AudioListener.pause);
 			Console.WriteLine ("Active: " + string.Join (", ", SceneManager.objects.Where (o => o.activeSelf).Select (o => o.name)));
 			foreach (Component component in Components)
-				if (component is Text)
-					Console.WriteLine ("Text " + component.gameObject.name + ": " + ((Text)component).text);
-				else if (component is AudioSource)
-					Console.WriteLine ("AudioSource " + component.gameObject.name + ": enabled " + ((AudioSource)component).enabled + ", playing " + ((AudioSource)component).isPlaying);
-				else if (component is Rigidbody)
-					Console.WriteLine ("Velocity " + ((Rigidbody)component).velocity);
+				if (component is Text text)
+					Console.WriteLine ("Text " + component.gameObject.name + ": " + text.text);
+				else if (component is AudioSource audio)
+					Console.WriteLine ("AudioSource " + component.gameObject.name + ": enabled " + audio.enabled + ", playing " + audio.isPlaying);
+				else if (component is Rigidbody body)
+					Console.WriteLine ("Velocity " + body.velocity);
 			Console.WriteLine ("PlayerPrefs: " + string.Join (", ", PlayerPrefs.values.Select (p => p.Key + " " + p.Value)));
 		} else {
 			Console.WriteLine ("Unknown command: " + line);

@@ -116,10 +116,14 @@ namespace UnityEngine.SceneManagement {
 		}
 
 		internal static void Collide (GameObject a, GameObject b) {
-			foreach (MonoBehaviour script in a.components.OfType<MonoBehaviour> ().ToList ())
-				Send (script, "OnCollisionEnter", new Collision { gameObject = b });
-			foreach (MonoBehaviour script in b.components.OfType<MonoBehaviour> ().ToList ())
-				Send (script, "OnCollisionEnter", new Collision { gameObject = a });
+			Touch (a, b);
+			Touch (b, a);
+		}
+
+		// Tells the scripts of one object of a collision which object the other is.
+		static void Touch (GameObject self, GameObject other) {
+			foreach (MonoBehaviour script in self.components.OfType<MonoBehaviour> ().ToList ())
+				Send (script, "OnCollisionEnter", new Collision { gameObject = other });
 		}
 
 		// Messages are found by name, private or public, as Unity finds them.
