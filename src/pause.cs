@@ -76,6 +76,7 @@ public class pause : MonoBehaviour
 	
 	public void reSume ()
 	{
+		Image.SetActive (false);
 		Time.timeScale = 1;
 		pauseDialougePanal.SetActive (false);
 		uipanal.SetActive (true);

@@ -65,11 +65,13 @@ public class LevelTests : PlayerTest {
 		Player.Load (5);
 		Run ("key Escape");
 		Assert.True (Active ("pauseDialougePanal"));
+		Assert.True (Active ("Image"));
 		Assert.False (Active ("uipanal"));
 		Assert.Equal (0, Time.timeScale);
 		Assert.True (AudioListener.pause);
 		Run ("key Escape");
 		Assert.False (Active ("pauseDialougePanal"));
+		Assert.False (Active ("Image"));
 		Assert.True (Active ("uipanal"));
 		Assert.Equal (1, Time.timeScale);
 		Assert.False (AudioListener.pause);

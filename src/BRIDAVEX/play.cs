@@ -106,8 +106,8 @@
 			if (!PlayerPrefs.HasKey ("stg1lock6")) {
 				PlayerPrefs.SetInt ("stg1lock6", 0);
 			}
-			if (!PlayerPrefs.HasKey ("stg1lock3")) {
-				PlayerPrefs.SetInt ("stg1lock3", 0);
+			if (!PlayerPrefs.HasKey ("stg1lock8")) {
+				PlayerPrefs.SetInt ("stg1lock8", 0);
 			}
 			if (!PlayerPrefs.HasKey ("stg1lock7")) {
 				PlayerPrefs.SetInt ("stg1lock7", 0);
