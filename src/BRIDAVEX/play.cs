@@ -281,8 +281,6 @@
 		}
 		void Update ()
 		{
-			AudioSource audio = GetComponent<AudioSource> ();
-
 			// Escape steps back from whichever level panel is open to stage selection. It does
 			// nothing when the main menu or stage selection is showing.
 			if(Input.GetKeyDown(KeyCode.Escape)){
