@@ -22,11 +22,11 @@ namespace BRIDAVEX{
 		{
 			// Requires a gameFinishedScripts on the same GameObject; without it this throws every
 			// frame.
-			gameFinishedScripts gameWoon = GetComponent<gameFinishedScripts> ();
-			if (gameWoon.levelWin) {
+			gameFinishedScripts gameFinished = GetComponent<gameFinishedScripts> ();
+			if (gameFinished.levelWin) {
 				
-				gameWoon.gameWinDialouge.SetActive(true);
-				gameWoon.uipanal.SetActive(false);
+				gameFinished.gameWinDialouge.SetActive(true);
+				gameFinished.uipanal.SetActive(false);
 				winDialougePanal.SetActive (true);
 				Time.timeScale = 0;
 				AudioListener.pause = true;
